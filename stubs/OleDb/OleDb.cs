@@ -1,6 +1,6 @@
 // Stand-in for System.Data.OleDb, which Mono does not implement (and whose Jet and MSDASQL providers are Windows
 // parts). It holds only the members that Form_Import_Balance calls and hands them on to System.Data.Odbc:
-// a Provider=MSDASQL connection string goes to ODBC without its Provider part; a Microsoft.Jet.OLEDB data source
+// a Provider=MSDASQL connection string goes to ODBC without its Provider part; a Microsoft.Jet.OLEDB.4.0 data source
 // (.mdb) is read with mdbtools into a temporary SQLite file, opened through the SQLite3 ODBC driver.
 using System.Data.Common;
 using System.Data.Odbc;
@@ -19,7 +19,7 @@ namespace System.Data.OleDb
         {
             var builder = new DbConnectionStringBuilder(true) { ConnectionString = connectionString };
             string provider = builder["provider"].ToString();
-            if (provider.StartsWith("microsoft.jet.oledb", StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(provider, "microsoft.jet.oledb.4.0", StringComparison.OrdinalIgnoreCase))
             {
                 mdbfile = builder["data source"].ToString();
             }

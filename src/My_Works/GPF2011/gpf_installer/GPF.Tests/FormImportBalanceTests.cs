@@ -93,6 +93,16 @@ namespace GPF.Tests
             }
         }
 
+        // Connections to the test database left open by the form.
+        private static int Connections()
+        {
+            using (OdbcConnection connection = Database())
+            {
+                return Convert.ToInt32(new OdbcCommand("select count(*) from information_schema.processlist "
+                    + "where db = database() and id <> connection_id()", connection).ExecuteScalar());
+            }
+        }
+
         // bal.mdb copied to a folder whose name has a space.
         private static string Mdb()
         {
@@ -164,6 +174,7 @@ namespace GPF.Tests
             Assert.Equal("PWD/101 2010-11 1500; PWD/102 2010-11 0250; PWD/104 2010-11 0; "
                 + "PWD/106 2010-11 900; PWD/106 2010-11 950; PWD/105 2010-11 700; ", Rows());
             Assert.Equal(new[] { "PWD/106" }, Listed());
+            Assert.Equal(0, Connections());
             Assert.Equal("Data corrected, remaining accounts need to be corrected manually.", message);
         }
 
@@ -172,9 +183,10 @@ namespace GPF.Tests
         {
             Import();
             Click("btn_bigin_with_0_correction_Click");
-            Assert.Equal("PWD/101 2010-11 1500; PWD/102 2010-11 250; PWD/104 2010-11 ; PWD/105 2010-11 700; "
+            Assert.Equal("PWD/101 2010-11 1500; PWD/102 2010-11 250; PWD/104 2010-11 0; PWD/105 2010-11 700; "
                 + "PWD/105 2010-11 700; PWD/106 2010-11 900; PWD/106 2010-11 950; ", Rows());
-            Assert.Equal("2 records corrected.", message);
+            Assert.Equal("1 records corrected.", message);
+            Assert.Equal(0, Connections());
         }
     }
 }

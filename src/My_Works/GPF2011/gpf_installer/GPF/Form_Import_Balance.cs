@@ -41,7 +41,7 @@ namespace GPF
                 saved_record = 0;
                 listBox1.Items.Clear();
                 Data_Entry d = new Data_Entry();
-                string accessConnectionString = "PROVIDER=microsoft.jet.oledb.4.0.;data source=" + txtpath.Text + ";Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+                string accessConnectionString = "PROVIDER=microsoft.jet.oledb.4.0;data source=" + txtpath.Text + ";Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
                 OleDbConnection accessConnection = new OleDbConnection(accessConnectionString);
                 accessConnection.Open();
                 OleDbConnection MysqLcon = new OleDbConnection(d.con_path());
@@ -165,6 +165,7 @@ namespace GPF
                     i--;
                 }
 
+                MysqLcon.Close();
             }
             MessageBox.Show("Data corrected, remaining accounts need to be corrected manually.");
         }
@@ -188,7 +189,7 @@ namespace GPF
                 ob = accessReader[0].ToString();
                 ID = accessReader[1].ToString();
 
-                if (ob.Length > 0 && ob.Substring(0, 1) == "0")
+                if (ob.Length > 1 && ob.Substring(0, 1) == "0")
                 {
                     count1++;
                     string updateQuery = "update bal set ob=? where id=?";
@@ -199,6 +200,7 @@ namespace GPF
                 }
             }
             accessReader.Close();
+            MysqLcon.Close();
             MessageBox.Show(count1.ToString() + " records corrected." );
         }
     }
