@@ -30,11 +30,6 @@ namespace System.Data.OleDb
             }
         }
 
-        public ConnectionState State
-        {
-            get { return odbc.State; }
-        }
-
         public void Open()
         {
             if (mdbfile != null)

@@ -23,13 +23,11 @@ namespace GPF
 
         private void btnbrouse_Click(object sender, EventArgs e)
         {
-            string mdbfile;
             OpenFileDialog openfiledialog = new OpenFileDialog();
             openfiledialog.Filter = "Access|*.mdb";
             if (openfiledialog.ShowDialog() != DialogResult.Cancel)
             {
-                mdbfile = openfiledialog.FileName;
-                txtpath.Text = mdbfile.ToString();
+                txtpath.Text = openfiledialog.FileName;
             }
 
         }
@@ -46,7 +44,6 @@ namespace GPF
                 accessConnection.Open();
                 OleDbConnection MysqLcon = new OleDbConnection(d.con_path());
                 MysqLcon.Open();
-                String yy = MysqLcon.State.ToString();
 
                 string accessQuery = "select gpfcode,eyear,ob from bal where ob is not null";
                 OleDbCommand accessCommand = new OleDbCommand(accessQuery, accessConnection);
@@ -65,8 +62,7 @@ namespace GPF
                     cmd.Parameters.AddWithValue("@ob", ob);
                     cmd.Parameters.AddWithValue("@import_date", DateTime.Now.ToString());
                     cmd.ExecuteNonQuery();
-                    String x = gpfcode + "," + eyear + "," + ob;
-                    listBox1.Items.Add(x);
+                    listBox1.Items.Add(gpfcode + "," + eyear + "," + ob);
                     saved_record++;
                     lblsave.Text = saved_record.ToString() + "  Record Imported Sucessfully";
                 }
@@ -138,7 +134,6 @@ namespace GPF
                     }
                     else
                     {
-                        string ob_check = accessReader[0].ToString();
                         if (accessReader[0].ToString() != ob)
                         {
                             check = "Not OK";
