@@ -80,18 +80,18 @@ namespace GPF
             OleDbConnection MysqLcon = new OleDbConnection(d.con_path());
             MysqLcon.Open();
 
-            string accessQuery = "select gpfcode,count(*) from bal group by gpfcode";
-            OleDbCommand accessCommand = new OleDbCommand(accessQuery, MysqLcon);
-            OleDbDataReader accessReader = accessCommand.ExecuteReader();
+            string mysqlQuery = "select gpfcode,count(*) from bal group by gpfcode";
+            OleDbCommand mysqlCommand = new OleDbCommand(mysqlQuery, MysqLcon);
+            OleDbDataReader mysqlReader = mysqlCommand.ExecuteReader();
 
-            while (accessReader.Read())
+            while (mysqlReader.Read())
             {
-                if (Convert.ToInt32(accessReader[1].ToString()) > 1)
+                if (Convert.ToInt32(mysqlReader[1].ToString()) > 1)
                 { 
-                    listBox1.Items.Add(accessReader[0].ToString());
+                    listBox1.Items.Add(mysqlReader[0].ToString());
                 }
             }
-            accessReader.Close();
+            mysqlReader.Close();
             MysqLcon.Close();
             MessageBox.Show(listBox1.Items.Count.ToString() + " Duplicate Records");
         }
@@ -119,29 +119,29 @@ namespace GPF
                 OleDbConnection MysqLcon = new OleDbConnection(d.con_path());
                 MysqLcon.Open();
 
-                string accessQuery = "select ob from bal where gpfcode=?";
-                OleDbCommand accessCommand = new OleDbCommand(accessQuery, MysqLcon);
-                accessCommand.Parameters.AddWithValue("@gpfcode", listBox1.Items[i].ToString());
-                OleDbDataReader accessReader = accessCommand.ExecuteReader();
+                string mysqlQuery = "select ob from bal where gpfcode=?";
+                OleDbCommand mysqlCommand = new OleDbCommand(mysqlQuery, MysqLcon);
+                mysqlCommand.Parameters.AddWithValue("@gpfcode", listBox1.Items[i].ToString());
+                OleDbDataReader mysqlReader = mysqlCommand.ExecuteReader();
                 int k = 0;
                 string ob = "";
                 string check = "OK";
-                while (accessReader.Read())
+                while (mysqlReader.Read())
                 {
                     if (k == 0)
                     {
-                        ob = accessReader[0].ToString();
+                        ob = mysqlReader[0].ToString();
                     }
                     else
                     {
-                        if (accessReader[0].ToString() != ob)
+                        if (mysqlReader[0].ToString() != ob)
                         {
                             check = "Not OK";
                         }
                     }
                     k++;
                 }
-                accessReader.Close();
+                mysqlReader.Close();
 
                 if (check == "OK")
                 { 
@@ -171,18 +171,18 @@ namespace GPF
             OleDbConnection MysqLcon = new OleDbConnection(d.con_path());
             MysqLcon.Open();
 
-            string accessQuery = "select ob, ID from bal";
-            OleDbCommand accessCommand = new OleDbCommand(accessQuery, MysqLcon);
-            OleDbDataReader accessReader = accessCommand.ExecuteReader();
+            string mysqlQuery = "select ob, ID from bal";
+            OleDbCommand mysqlCommand = new OleDbCommand(mysqlQuery, MysqLcon);
+            OleDbDataReader mysqlReader = mysqlCommand.ExecuteReader();
 
             String ob="";
             String ID="";
             int count1 = 0;
 
-            while (accessReader.Read())
+            while (mysqlReader.Read())
             {
-                ob = accessReader[0].ToString();
-                ID = accessReader[1].ToString();
+                ob = mysqlReader[0].ToString();
+                ID = mysqlReader[1].ToString();
 
                 if (ob.Length > 1 && ob.Substring(0, 1) == "0")
                 {
@@ -194,7 +194,7 @@ namespace GPF
                     cmd.ExecuteNonQuery();
                 }
             }
-            accessReader.Close();
+            mysqlReader.Close();
             MysqLcon.Close();
             MessageBox.Show(count1.ToString() + " records corrected." );
         }
