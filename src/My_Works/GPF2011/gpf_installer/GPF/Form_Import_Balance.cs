@@ -177,7 +177,7 @@ namespace GPF
 
             String ob="";
             String ID="";
-            int count1 = 0;
+            int corrected_record = 0;
 
             while (mysqlReader.Read())
             {
@@ -186,7 +186,7 @@ namespace GPF
 
                 if (ob.Length > 1 && ob.Substring(0, 1) == "0")
                 {
-                    count1++;
+                    corrected_record++;
                     string updateQuery = "update bal set ob=? where id=?";
                     OleDbCommand cmd = new OleDbCommand(updateQuery, MysqLcon);
                     cmd.Parameters.AddWithValue("@ob", ob.Substring(1));
@@ -196,7 +196,7 @@ namespace GPF
             }
             mysqlReader.Close();
             MysqLcon.Close();
-            MessageBox.Show(count1.ToString() + " records corrected." );
+            MessageBox.Show(corrected_record.ToString() + " records corrected." );
         }
     }
 }
